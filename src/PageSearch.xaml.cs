@@ -106,7 +106,7 @@ namespace WpfSearchPrism.pages
 
             foreach (var website in OriginalSearchList)
             {
-                if (cbStr.ToLower().Contains(website.WebsiteName.ToLower().Substring(0, 4)))
+                if (cbStr.ToLower().Equals(website.WebsiteName.ToLower()))
                 {
                     if (cb.IsChecked.Value)
                         CheckedSearchList.Add(website);
