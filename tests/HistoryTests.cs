@@ -16,9 +16,9 @@ namespace WpfSearchPrism.Tests
                 Assert.Equal("HistoryDB", entities.Database.Connection.Database);
 
                 var script = ((IObjectContextAdapter)entities).ObjectContext.CreateDatabaseScript().Replace("\r", "");
-                Assert.Contains("create table [dbo].[KeywordsTable] (\n    [Id] [int] not null,\n    [keyword_id] [float] null,\n"
+                Assert.Contains("create table [dbo].[KeywordsTable] (\n    [Id] [int] not null identity,\n    [keyword_id] [float] null,\n"
                     + "    [keyword] [nvarchar](max) null,\n    primary key ([Id])\n);", script);
-                Assert.Contains("create table [dbo].[WebsitesTable] (\n    [Id] [int] not null,\n    [keyword_id] [float] null,\n"
+                Assert.Contains("create table [dbo].[WebsitesTable] (\n    [Id] [int] not null identity,\n    [keyword_id] [float] null,\n"
                     + "    [websiteName] [nvarchar](max) null,\n    [websiteUrl] [nvarchar](max) null,\n    primary key ([Id])\n);", script);
 
                 var sql = entities.WebsitesTables.Where(w => w.keyword_id == 1.5).ToString();
