@@ -25,7 +25,7 @@ namespace WpfSearchPrism.pages
         private UrlOpened searchClicked;
         private List<SearchItem> OriginalSearchList;
         private List<SearchItem> CheckedSearchList;
-        private HistoryDBEntities entities1 = new HistoryDBEntities();
+        private HistoryDBEntities entities = new HistoryDBEntities();
 
         public PageSearch(UrlOpened clicked)
         {
@@ -94,9 +94,9 @@ namespace WpfSearchPrism.pages
                 WebsitesTblList.Add(websitesTbl);
             }
             
-            entities1.KeywordsTables.Add(keywordTbl);
-            entities1.WebsitesTables.AddRange(WebsitesTblList);
-            entities1.SaveChanges();
+            entities.KeywordsTables.Add(keywordTbl);
+            entities.WebsitesTables.AddRange(WebsitesTblList);
+            entities.SaveChanges();
         }
 
         private void CheckBox_Checked(object sender, RoutedEventArgs e)
